@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+
+namespace Tether
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // Until setup has been saved once, the setup window runs instead of the login window.
+            if (Properties.Settings.Default.SettingsConfigured == false)
+            {
+                frmTetherSetup h = new frmTetherSetup();
+                Application.Run(h);
+                return;
+            }
+            else if (Properties.Settings.Default.AutoLogin == false)
+            {
+                // Start unminimized if AutoLogin is off
+                Application.Run(new frmLogin());
+                return;
+            }
+            else
+            {
+                Application.Run(new frmLogin());
+            }
+        }
+    }
+}
