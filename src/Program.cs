@@ -18,7 +18,11 @@ namespace Tether
             if (Properties.Settings.Default.SettingsConfigured == false)
             {
                 frmTetherSetup h = new frmTetherSetup();
-                Application.Run(h);
+                // Save opens the login window and closes setup, so the program runs on until the
+                // login window ends it; closing setup without saving ends it here.
+                h.FormClosed += (sender, e) => { if (!Properties.Settings.Default.SettingsConfigured) Application.Exit(); };
+                h.Show();
+                Application.Run();
                 return;
             }
             else if (Properties.Settings.Default.AutoLogin == false)
