@@ -76,7 +76,7 @@ namespace Tether
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.bCancel = true;
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>
@@ -214,8 +214,9 @@ namespace Tether
                 this.packageName = this.textPackageName.Text;
             }
 
-            // Hidden rather than closed so the caller can still read the result fields.
-            this.Hide();
+            // Ends ShowDialog by hiding rather than closing, so the caller can still read the result
+            // fields. (Hide alone ends it too, but under Mono leaves the main window disabled.)
+            this.DialogResult = DialogResult.OK;
         }
 
         private void frmDropship_Load(object sender, EventArgs e)
