@@ -93,13 +93,14 @@ namespace Tether
                 cboServerConnect.SelectedIndex = cboServerConnect.FindStringExact(Settings.Default.ConnectToServer);
             }
 
+            // The preferences must be loaded before an automatic connect plays its sound.
+            loadPrefsFile();
+
             if (Settings.Default.AutoLogin == true)
             {
                 textPassword.Text = Settings.Default.RumpusUserAccountPassword;
                 buttonConnect_Click(this, null);
             }
-
-            loadPrefsFile();
         }
 
         private void buttonConnect_Click(object sender, EventArgs e)
