@@ -36,5 +36,21 @@ namespace Tether
                 Application.Run(new frmLogin());
             }
         }
+
+        /// <summary>
+        /// Opens a file or folder with its default program. Under Mono on Linux, Process.Start of
+        /// a document finds xdg-open but never starts it, so there xdg-open is started by name.
+        /// </summary>
+        internal static void OpenWithDefaultProgram(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(path);
+            }
+        }
     }
 }

@@ -696,7 +696,7 @@ namespace Tether
 
         private void pbOpenWorkFolder_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(Properties.Settings.Default.LocalWorkFolder);
+            Program.OpenWithDefaultProgram(Properties.Settings.Default.LocalWorkFolder);
         }
 
         private void pbSelectWorkFolder_Click(object sender, EventArgs e)
@@ -833,7 +833,7 @@ namespace Tether
                 for (int theIndex = 0; theIndex < rcMain.RCLI_SelFiles_ListLen(); theIndex++)
                 {
                     rcMain.RCLI_SelFiles_GetFilenameAtIndex(theIndex, ref theLocalFile);
-                    System.Diagnostics.Process.Start(theLocalFile);
+                    Program.OpenWithDefaultProgram(theLocalFile);
 
                 }
 
@@ -1059,7 +1059,7 @@ namespace Tether
                 for (int theIndex = 0; theIndex < rcMain.RCLI_SelFiles_ListLen(); theIndex++)
                 {
                     rcMain.RCLI_SelFiles_GetFilenameAtIndex(theIndex, ref theLocalFile);
-                    System.Diagnostics.Process.Start(theLocalFile);
+                    Program.OpenWithDefaultProgram(theLocalFile);
 
                 }
 
@@ -1097,7 +1097,7 @@ namespace Tether
                 for (int theIndex = 0; theIndex < rcMain.RCLI_SelFiles_ListLen(); theIndex++)
                 {
                     rcMain.RCLI_SelFiles_GetFilenameAtIndex(theIndex, ref theLocalFile);
-                    System.Diagnostics.Process.Start(theLocalFile);
+                    Program.OpenWithDefaultProgram(theLocalFile);
 
                 }
 
