@@ -123,7 +123,7 @@ namespace Tether
 
         public long RCLI_NewFolder(string name, string unused)
         {
-            return Request("mkdir", "&path=" + Uri.EscapeDataString(currentDir + "/" + name)) == null ? lastErr : frmLogin.RC_NoErr;
+            return Request("mkdir", "&path=" + Uri.EscapeDataString(currentDir + "/") + "&name=" + Uri.EscapeDataString(name)) == null ? lastErr : frmLogin.RC_NoErr;
         }
 
         public void RCLI_MF_GetFileNameAtIndex(long index, ref string name)

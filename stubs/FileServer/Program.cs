@@ -16,7 +16,7 @@
 //   logout                            +OK
 //   prefs                             +OK dropShipEnabled(0|1) TAB passwordRequired(0|1)
 //   list?path=                        +OK lines: name size mtime D|F
-//   mkdir?path=  delete?path=         +OK
+//   mkdir?path=&name=  delete?path=   +OK
 //   upload?path=   (body: the file)   +OK
 //   download?path=                    +OK, then the file's bytes
 //   recent?kind=both|uploads|downloads&user=NAME|*
@@ -138,11 +138,12 @@ namespace FileServer
                     return "+OK\n" + string.Concat(dir.GetFileSystemInfos().OrderBy(i => i.Name, StringComparer.OrdinalIgnoreCase).Select(i =>
                         i.Name + "\t" + (i is FileInfo ? ((FileInfo)i).Length : 0) + "\t" + Unix(i.LastWriteTimeUtc) + "\t" + (i is FileInfo ? "F" : "D") + "\n"));
                 case "mkdir":
-                    string name = Path.GetFileName(q["path"] ?? "");
+                    string name = q["name"] ?? "";
                     if (name.Trim() == "" || name == "." || name == ".." || name.IndexOfAny(Path.GetInvalidFileNameChars().Concat(new[] { '\\' }).ToArray()) >= 0)
                         return "-ERR \"" + name + "\" is not a valid folder name.";
-                    if (Directory.Exists(Local(q["path"])) || File.Exists(Local(q["path"]))) return "-ERR An item named \"" + name + "\" already exists.";
-                    Directory.CreateDirectory(Local(q["path"]));
+                    string folder = Local(q["path"] + "/" + name);
+                    if (Directory.Exists(folder) || File.Exists(folder)) return "-ERR An item named \"" + name + "\" already exists.";
+                    Directory.CreateDirectory(folder);
                     return null;
                 case "delete":
                     string target = Local(q["path"]);
