@@ -87,26 +87,33 @@ namespace FileServer
 
         void Handle(HttpListenerContext c)
         {
+            object answer;
             try
             {
                 string path = c.Request.Url.AbsolutePath;
-                if (path.StartsWith("/tether/")) Answer(c, Verb(path.Substring(8), c.Request));
-                else Pickup(c, Uri.UnescapeDataString(path.Trim('/')));
+                if (!path.StartsWith("/tether/"))
+                {
+                    Pickup(c, Uri.UnescapeDataString(path.Trim('/')));
+                    return;
+                }
+                answer = Verb(path.Substring(8), c.Request);
             }
             catch (Exception e)
             {
-                Answer(c, "-ERR " + e.Message);
+                answer = "-ERR " + e.Message;
             }
+            try { Answer(c, answer); }
+            catch (Exception) { }   // the client went away
         }
 
         static void Answer(HttpListenerContext c, object answer)
         {
             byte[] head = Encoding.UTF8.GetBytes(answer as string ?? "+OK\n");
+            FileInfo file = answer as FileInfo;
             c.Response.ContentType = "text/plain; charset=utf-8";
-            string file = answer as FileInfo == null ? null : ((FileInfo)answer).FullName;
-            c.Response.ContentLength64 = head.Length + (file == null ? 0 : new FileInfo(file).Length);
+            c.Response.ContentLength64 = head.Length + (file == null ? 0 : file.Length);
             c.Response.OutputStream.Write(head, 0, head.Length);
-            if (file != null) using (FileStream fs = File.OpenRead(file)) fs.CopyTo(c.Response.OutputStream);
+            if (file != null) using (FileStream fs = file.OpenRead()) fs.CopyTo(c.Response.OutputStream);
             c.Response.Close();
         }
 
