@@ -103,12 +103,11 @@ namespace Tether
 
         // Folders
 
-        public long RCLI_GetDirList()
+        public void RCLI_GetDirList()
         {
             MF_DB = Lines(Request("list", "&path=" + Uri.EscapeDataString(currentDir + "/"))).Select(l => l.Split('\t')).Select(f =>
                 new File_Data { name = f[0], size = long.Parse(f[1]), lastMod = long.Parse(f[2]), isDir = f[3] == "D" }).ToList();
             lastList = MF_DB;
-            return lastErr;
         }
 
         public void RCLI_MoveIntoDir(string name)
@@ -139,12 +138,11 @@ namespace Tether
         // Recent transfers: the server lists them oldest first, and frmMain puts each row on top,
         // so row 0 on screen is the last record.
 
-        public long RCLI_GetRecentList(bool refresh, string kind, string user)
+        public void RCLI_GetRecentList(bool refresh, string kind, string user)
         {
             RA_DB = Lines(Request("recent", "&kind=" + Uri.EscapeDataString(kind.ToLowerInvariant()) + "&user=" + Uri.EscapeDataString(user))).Select(l => l.Split('\t')).Select(f =>
                 new RA_Rec { time = long.Parse(f[0]), username = f[1], transferType = f[2] == "U" ? 0 : 1, filePath = f[3], encodedFilename = f[3].Substring(f[3].LastIndexOf('/') + 1) }).ToList();
             lastList = RA_DB;
-            return lastErr;
         }
 
         public string RCLI_GetUserList()
@@ -159,12 +157,11 @@ namespace Tether
 
         // Drop ships
 
-        public long RCLI_GetDropShipList(bool refresh)
+        public void RCLI_GetDropShipList(bool refresh)
         {
             DS_DB = Lines(Request("dslist", "")).Select(l => l.Split('\t')).Select(f =>
                 new DS_Rec { identifier = f[0], filename = f[1], expiration = ulong.Parse(f[2]), downloads = int.Parse(f[3]) }).ToList();
             lastList = DS_DB;
-            return lastErr;
         }
 
         public void RCLI_DS_GetIdentifierAtIndex(long index, ref string identifier)
