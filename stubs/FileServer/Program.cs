@@ -223,7 +223,7 @@ namespace FileServer
             lock (dropShips)
             {
                 dropShips.RemoveAll(d => d.Expires < Now() && Remove(d));
-                ds = dropShips.FirstOrDefault(d => d.Id == id);
+                ds = dropShipEnabled ? dropShips.FirstOrDefault(d => d.Id == id) : null;
                 if (ds != null && ds.Style != 0 && ds.Password != "" && c.Request.QueryString["pass"] != ds.Password)
                 {
                     c.Response.StatusCode = 403;
@@ -232,7 +232,7 @@ namespace FileServer
                 }
                 if (ds != null) ds.Downloads++;
             }
-            if (ds == null || !dropShipEnabled)
+            if (ds == null)
             {
                 c.Response.StatusCode = 404;
                 c.Response.Close();
