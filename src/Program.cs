@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Tether
@@ -50,6 +52,31 @@ namespace Tether
             else
             {
                 System.Diagnostics.Process.Start(path);
+            }
+        }
+
+        /// <summary>
+        /// The account password as the settings file keeps it: encrypted for this Windows user
+        /// (DPAPI), so the file alone does not give it away.
+        /// </summary>
+        internal static string ProtectPassword(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// The password from its stored form; a value saved before it was encrypted is returned as
+        /// it stands.
+        /// </summary>
+        internal static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception e) when (e is FormatException || e is CryptographicException)
+            {
+                return stored;
             }
         }
     }

@@ -98,7 +98,7 @@ namespace Tether
 
             if (Settings.Default.AutoLogin == true)
             {
-                textPassword.Text = Settings.Default.RumpusUserAccountPassword;
+                textPassword.Text = Program.UnprotectPassword(Settings.Default.RumpusUserAccountPassword);
                 buttonConnect_Click(this, null);
             }
         }
@@ -145,7 +145,7 @@ namespace Tether
 
             if (result > 0)
             {
-                Settings.Default.RumpusUserAccountPassword = textPassword.Text;
+                Settings.Default.RumpusUserAccountPassword = Program.ProtectPassword(textPassword.Text);
                 Settings.Default.ConnectToServer = cboServerConnect.SelectedItem.ToString();
                 Settings.Default.Save();
 

@@ -26,7 +26,7 @@ namespace Tether
             textLocalAddress.Text = Properties.Settings.Default.LocalServerAddress;
             textExternalAddress.Text = Properties.Settings.Default.ExternalServerAddress;
             textRumpusAcctName.Text = Properties.Settings.Default.RumpusUserAccountName;
-            textRumpusPassword.Text = Properties.Settings.Default.RumpusUserAccountPassword;
+            textRumpusPassword.Text = Program.UnprotectPassword(Properties.Settings.Default.RumpusUserAccountPassword);
 
             // Load sets the enabled state itself, since the handler is suppressed here; keep this
             // in step with cbEnableAutoLogin_CheckedChanged.
@@ -92,7 +92,7 @@ namespace Tether
             Properties.Settings.Default.LocalServerAddress = textLocalAddress.Text;
             Properties.Settings.Default.ExternalServerAddress = textExternalAddress.Text;
             Properties.Settings.Default.RumpusUserAccountName = textRumpusAcctName.Text;
-            Properties.Settings.Default.RumpusUserAccountPassword = textRumpusPassword.Text;
+            Properties.Settings.Default.RumpusUserAccountPassword = Program.ProtectPassword(textRumpusPassword.Text);
             if (cbEnableAutoLogin.Checked == true)
             {
                 Properties.Settings.Default.AutoLogin = true;

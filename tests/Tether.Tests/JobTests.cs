@@ -33,6 +33,7 @@ namespace Tether.Tests
                     Assert.False(settings.SettingsConfigured);
                     Assert.Equal("", settings.LocalServerAddress);
                     setup.Find<TextBox>("textRumpusAcctName").Text = "alice";
+                    setup.Find<TextBox>("textRumpusPassword").Text = "secret1";
                     setup.Press("buttonSavePrefs");
                 },
                 Ui.Answer(DialogResult.OK),
@@ -51,6 +52,8 @@ namespace Tether.Tests
             Assert.True(settings.SettingsConfigured);
             Assert.Equal(env.Address, settings.LocalServerAddress);
             Assert.Equal("alice", settings.RumpusUserAccountName);
+            Assert.DoesNotContain("secret1", settings.RumpusUserAccountPassword);
+            Assert.Equal("secret1", Program.UnprotectPassword(settings.RumpusUserAccountPassword));
         }
 
         [Fact]
@@ -78,7 +81,8 @@ namespace Tether.Tests
             Assert.Equal(new[] { "frmTetherSetup", "MessageBoxForm", "frmMain" }, shown.Select(s => s.Split('|')[0]));
             Assert.Contains("Please enter a password", shown[1]);
             Assert.Equal(0, rows);
-            Assert.Equal("secret1", Properties.Settings.Default.RumpusUserAccountPassword);
+            Assert.DoesNotContain("secret1", Properties.Settings.Default.RumpusUserAccountPassword);
+            Assert.Equal("secret1", Program.UnprotectPassword(Properties.Settings.Default.RumpusUserAccountPassword));
         }
 
         [Fact]
@@ -86,7 +90,7 @@ namespace Tether.Tests
         {
             var env = new Env();
             Properties.Settings.Default.AutoLogin = true;
-            Properties.Settings.Default.RumpusUserAccountPassword = "secret1";
+            Properties.Settings.Default.RumpusUserAccountPassword = Program.ProtectPassword("secret1");
             var shown = Ui.Run(() => Ui.Open(new frmLogin()), main => main.Close());
             Assert.Equal(new[] { "frmMain" }, shown.Select(s => s.Split('|')[0]));
         }
