@@ -931,7 +931,13 @@ namespace Tether
                         zip.Dispose();
                     }
                 }
-                rcMain.RCLI_DropShipLocalFile(fileToLoad, ref newIdentifier, int.Parse(expNote), int.Parse(theTransferStyle), thePassword);
+                if (rcMain.RCLI_DropShipLocalFile(fileToLoad, ref newIdentifier, int.Parse(expNote), int.Parse(theTransferStyle), thePassword) != RC_NoErr)
+                {
+                    if (deleteAfterLoad == true) File.Delete(fileToLoad);
+                    theForm.Close();
+                    processError();
+                    return;
+                }
 
                   //Compose the message for the clipboard
                    

@@ -318,6 +318,25 @@ namespace Tether.Tests
             bool enabled = true;
             Ui.Run(() => enabled = Ui.OpenMain(off.Connect()).Find<PictureBox>("pbDropShip").Enabled);
             Assert.False(enabled);
+
+            // A drop ship the server refuses shows its message and copies no link.
+            var strict = new Env(passwordRequired: true);
+            shown = Ui.Run(() =>
+            {
+                var main = Ui.OpenMain(strict.Connect());
+                main.Press("pbDropShip");
+                Clipboard.SetText("before");
+                main.Drop("lvDropship", strict.LocalFile("c.txt", "c"));
+                message = Clipboard.GetText();
+            },
+                dropship =>
+                {
+                    dropship.Find<ComboBox>("cboTransferStyle").SelectedIndex = 1;
+                    dropship.Press("buttonOK");
+                },
+                Ui.Answer(DialogResult.OK));
+            Assert.Equal("MessageBoxForm|Server Error|This server requires a password for drop ships.", shown[1]);
+            Assert.Equal("before", message);
         }
 
         [Fact]

@@ -36,14 +36,14 @@ namespace Tether.Tests
             Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(Data, "null-alsa.conf"));
         }
 
-        public Env(bool dropShipEnabled = true)
+        public Env(bool dropShipEnabled = true, bool passwordRequired = false)
         {
             string dir = Path.Combine(Data, Guid.NewGuid().ToString("N"));
             Root = Path.Combine(dir, "root");
             Work = Directory.CreateDirectory(Path.Combine(dir, "work")).FullName;
             File.WriteAllText(Path.Combine(dir, "accounts.txt"), "alice secret1\nbob secret2\n");
             Address = "127.0.0.1:" + FreePort();
-            var server = new FileServer.Program(int.Parse(Address.Split(':')[1]), Root, Path.Combine(dir, "accounts.txt"), dropShipEnabled, false);
+            var server = new FileServer.Program(int.Parse(Address.Split(':')[1]), Root, Path.Combine(dir, "accounts.txt"), dropShipEnabled, passwordRequired);
             Task.Factory.StartNew(server.Run, TaskCreationOptions.LongRunning);
 
             var s = Properties.Settings.Default;
