@@ -37,7 +37,7 @@ namespace Tether
             int nbrFiles;
             int z;
 
-            nbrFiles = filesForShipping.Count();
+            nbrFiles = 0;
             this.textPackageName.Text = pName;
             this.labelFiles.Text = "";
             filesForShipping.Clear();
