@@ -57,11 +57,12 @@ namespace Tether
             }
             else
             {
-                FileStream stream = new FileStream(sPrefFile, FileMode.Open, FileAccess.Read, FileShare.Read);
-                XmlSerializer x = new XmlSerializer(typeof(TetherPrefs));
+                using (FileStream stream = new FileStream(sPrefFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    XmlSerializer x = new XmlSerializer(typeof(TetherPrefs));
 
-                prefs = (TetherPrefs)x.Deserialize(stream);
-                stream.Close();
+                    prefs = (TetherPrefs)x.Deserialize(stream);
+                }
             }
 
             if (string.IsNullOrEmpty(prefs.SoundLevel))

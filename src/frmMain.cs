@@ -333,10 +333,11 @@ namespace Tether
 
             else
             {
-                FileStream readStream = new FileStream(prefsPath, FileMode.Open, FileAccess.Read, FileShare.Read);
-                XmlSerializer xmlReader = new XmlSerializer(typeof(TetherPrefs));
-                prefs = ((TetherPrefs)(xmlReader.Deserialize(readStream)));
-                readStream.Close();
+                using (FileStream readStream = new FileStream(prefsPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    XmlSerializer xmlReader = new XmlSerializer(typeof(TetherPrefs));
+                    prefs = ((TetherPrefs)(xmlReader.Deserialize(readStream)));
+                }
             }
 
             if (string.IsNullOrEmpty(prefs.SoundLevel))
