@@ -56,7 +56,7 @@ namespace Tether
         }
 
         /// <summary>
-        /// The account password as the settings file keeps it: encrypted for this Windows user
+        /// The account password as the settings file keeps it: encrypted for the current user
         /// (DPAPI), so the file alone does not give it away.
         /// </summary>
         internal static string ProtectPassword(string password)
